@@ -551,18 +551,23 @@ namespace UnlockFiles_2012_04_26
             }
             finally
             {
-                // The remaining partial batch is flushed before UnlockFinished runs, so the final
-                // count it shows includes every entry. Null slots in the array are skipped by
-                // AddFileEntry.
-                if (entrycnt > 0)
+                try
                 {
-                    Invoke(formdelegate, new object[] { newentries });
-                    newentries = null;
-                    entrycnt = 0;
+                    // The remaining partial batch is flushed before UnlockFinished runs, so the final
+                    // count it shows includes every entry. Null slots in the array are skipped by
+                    // AddFileEntry.
+                    if (entrycnt > 0)
+                    {
+                        Invoke(formdelegate, new object[] { newentries });
+                        newentries = null;
+                        entrycnt = 0;
+                    }
+                    // This always runs, even after an aborting exception, so the buttons are
+                    // re-enabled and unlocking is reset.
+                    this.Invoke(new DelegateUnlockFinished(UnlockFinished));
                 }
-                // This always runs, even after an aborting exception, so the buttons are
-                // re-enabled and unlocking is reset.
-                this.Invoke(new DelegateUnlockFinished(UnlockFinished));
+                // The user may have closed the window during the traversal; then there is no form left to update.
+                catch (InvalidOperationException) { }
             }
         }
 

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using UnlockFiles_2012_04_26;
 using Xunit;
@@ -191,6 +193,10 @@ namespace UnlockFiles.Tests
                 form.lastUnlockFolder = Path.Combine(dir, "empty");
                 Assert.Equal(Ui.Text("NoLockedFilesFoundTitle"), Ui.Answering(form, 2, () => Ui.Click(form, "unlockFolderButton_Click"))[1]);
                 Assert.Empty(Listed(form));
+
+                // Closing the window while the worker still runs ends the traversal without a crash.
+                form.Close();
+                Ui.Call(form, "UnlockFolder", Activator.CreateInstance(typeof(MainForm).GetNestedType("UnlockContext", BindingFlags.NonPublic), root, Ui.Key));
             }
             Directory.Delete(dir, true);
         }
