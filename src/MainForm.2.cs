@@ -566,7 +566,8 @@ namespace UnlockFiles_2012_04_26
                     // re-enabled and unlocking is reset.
                     this.Invoke(new DelegateUnlockFinished(UnlockFinished));
                 }
-                // The user may have closed the window during the traversal; then there is no form left to update.
+                // The user may have closed the window during the traversal; then there is no form
+                // left to update.
                 catch (InvalidOperationException) { }
             }
         }

@@ -194,7 +194,7 @@ namespace UnlockFiles.Tests
                 Assert.Equal(Ui.Text("NoLockedFilesFoundTitle"), Ui.Answering(form, 2, () => Ui.Click(form, "unlockFolderButton_Click"))[1]);
                 Assert.Empty(Listed(form));
 
-                // Closing the window while the worker still runs ends the traversal without a crash.
+                // A traversal that reaches its last updates after the window was closed ends without a crash.
                 form.Close();
                 Ui.Call(form, "UnlockFolder", Activator.CreateInstance(typeof(MainForm).GetNestedType("UnlockContext", BindingFlags.NonPublic), root, Ui.Key));
             }
