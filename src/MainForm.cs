@@ -209,21 +209,21 @@ namespace UnlockFiles_2012_04_26
 
         // This method knows about the encryption scheme. It extracts the encryption key from the decrypted file and compares the
         // materialized decrypted file to the given original file
-        private byte[] ExtractXORKeyAndCompareRestOfFile(String fileA, String fileB)
+        private byte[] ExtractXORKeyAndCompareRestOfFile(String originalFile, String lockedFile)
         {
             byte[] xorKey = null;
             try
             {
-                using (FileStream stream = File.OpenRead(fileA))
-                using (FileStream stream2 = File.OpenRead(fileB))
+                using (FileStream originalStream = File.OpenRead(originalFile))
+                using (FileStream lockedStream = File.OpenRead(lockedFile))
                 {
-                    byte[] buf1 = new byte[0x1000];
-                    byte[] buf2 = new byte[0x1000];
-                    int bytesread = stream.Read(buf1, 0, 0x1000);
-                    int bytesread2 = stream2.Read(buf2, 0, 0x1000);
+                    byte[] originalBuf = new byte[0x1000];
+                    byte[] lockedBuf = new byte[0x1000];
+                    int originalBytesRead = originalStream.Read(originalBuf, 0, 0x1000);
+                    int lockedBytesRead = lockedStream.Read(lockedBuf, 0, 0x1000);
                     // A key needs a full 4 KB block from both files; shorter reads cannot cover
                     // every key byte that DecryptFile may use.
-                    if (bytesread != 0x1000 || bytesread2 != bytesread) return null;
+                    if (originalBytesRead != 0x1000 || lockedBytesRead != originalBytesRead) return null;
 
                     xorKey = new byte[0x1000];
                     bool firstBlockIsIdentical = true;
@@ -232,7 +232,7 @@ namespace UnlockFiles_2012_04_26
                         // XOR of plaintext and ciphertext yields the key byte, because ciphertext
                         // = plaintext ^ key. E.g. 0x4D ^ 0x2B = 0x66, and 0x66 ^ 0x2B gives back
                         // 0x4D.
-                        xorKey[i] = (byte)(buf1[i] ^ buf2[i]);
+                        xorKey[i] = (byte)(originalBuf[i] ^ lockedBuf[i]);
                         if (xorKey[i] != 0) firstBlockIsIdentical = false;
                     }
                     // An all-zero key means the first 4 KB did not differ, so the pair carries no
@@ -247,14 +247,14 @@ namespace UnlockFiles_2012_04_26
                     // pair really belongs together before its key is used on other files.
                     while (true)
                     {
-                        bytesread = stream.Read(buf1, 0, 0x1000);
-                        bytesread2 = stream2.Read(buf2, 0, 0x1000);
-                        if (bytesread != bytesread2) return null;
-                        if (bytesread == 0) break; // end of both files
+                        originalBytesRead = originalStream.Read(originalBuf, 0, 0x1000);
+                        lockedBytesRead = lockedStream.Read(lockedBuf, 0, 0x1000);
+                        if (originalBytesRead != lockedBytesRead) return null;
+                        if (originalBytesRead == 0) break; // end of both files
 
-                        for (int i = 0; i < bytesread; i++)
+                        for (int i = 0; i < originalBytesRead; i++)
                         {
-                            if (buf1[i] != buf2[i])
+                            if (originalBuf[i] != lockedBuf[i])
                             {
                                 MessageBox.Show(strings.OriginalFileDoesNotMatch, strings.OriginalFileDoesNotMatchTitle);
                                 return null;
@@ -487,12 +487,12 @@ namespace UnlockFiles_2012_04_26
                             String file = lockedfiles[i];
                             // File name (excluding path) starts with 'locked-' and ends in .XXXX', where X stands for any character
                             if (file[file.Length - 5] != '.') continue;
-                            String path2 = Path.GetDirectoryName(file);
-                            String file2 = Path.GetFileName(file);
+                            String fileDir = Path.GetDirectoryName(file);
+                            String fileName = Path.GetFileName(file);
                             // The destination drops the 7-character "locked-" prefix and the last
                             // 5 characters (the dot plus four), e.g. "locked-report.doc.abcd" (22
                             // chars) keeps Substring(7, 10) = "report.doc".
-                            String destfile = path2 + Path.DirectorySeparatorChar + file2.Substring(7, file2.Length - 7 - 5);
+                            String destfile = fileDir + Path.DirectorySeparatorChar + fileName.Substring(7, fileName.Length - 7 - 5);
                             // e.g. C:\Documents and Settings\Administrator\locked-Desktop.ini -> C:\Documents and Settings\Administrator\Desktop.ini
                             FileType fileType;
                             // An existing destination is never overwritten. It is reported with
